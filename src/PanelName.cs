@@ -1,0 +1,8 @@
+public enum PanelName
+{
+    ChoiceLevelPanel,
+    ShowSectionQuestionPanel,
+    GamePanel,
+    QuestionPanel,
+    StageStrart,
+}
